@@ -32,7 +32,7 @@ namespace FastReportFF
             DataContext = cliente;
         }
 
-        private void BtnRenovar_Click(object sender, RoutedEventArgs e)
+        private void BtnEnviar_Click(object sender, RoutedEventArgs e)
         {
             Cliente_freeware cliente_freeware = (Cliente_freeware)DataContext;
 
