@@ -85,7 +85,7 @@ namespace FastReportFF
             Close();
         }
 
-        private void KeyDown(object sender, KeyEventArgs e)
+        private void TxtEmit_KeyDown(object sender, KeyEventArgs e)
         {
             Funcoes.KeyDown(e, this);
         }
